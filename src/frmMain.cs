@@ -82,8 +82,6 @@ namespace restoreID {
                             FTDI.FT232B_EEPROM_STRUCTURE eepromData =
                                     new FTDI.FT232B_EEPROM_STRUCTURE();
 
-                            ftStatus = myFtdiDevice.ReadFT232BEEPROM(eepromData);
-
                             try
                             {
                                 ftStatus = myFtdiDevice.ReadFT232BEEPROM(eepromData);
@@ -168,8 +166,6 @@ namespace restoreID {
                             // The data is read back from the chip into the same structure, so the
                             // AFTER block shows what the device actually stores, not just what was
                             // requested.
-                            ftStatus = myFtdiDevice.ReadFT232BEEPROM(eepromData);
-
                             try
                             {
                                 ftStatus = myFtdiDevice.ReadFT232BEEPROM(eepromData);
