@@ -228,8 +228,7 @@ namespace restoreID {
                     // Pumps pending messages so the WAIT text and panel switch are drawn before
                     // the blocking USB work starts.
                     Application.DoEvents();
-                    string s=programUSBID();
-                    textBox.Text = s;
+                    textBox.Text = programUSBID();
                     showProgram(false);
                     btOk.Enabled = true;
                     btCancel.Enabled = true;
